@@ -152,9 +152,8 @@ public class gameplay : MonoBehaviour
         pause.SetActive(false);
         startlevel = PlayerPrefs.GetInt("StartLevel");
         Currentlevel = PlayerPrefs.GetInt("Level");
-        // Both branches end with Level stored as 1, so Currentlevel is always 1 when Start
-        // finishes. The first branch also records StartLevel as 2, so later runs take the second
-        // branch.
+        // The first start stores Level as 1 and records StartLevel as 2, so later starts take the
+        // second branch, which keeps the stored Level.
         if (startlevel < 2)
         {
             Currentlevel = PlayerPrefs.GetInt("Level");
@@ -167,7 +166,6 @@ public class gameplay : MonoBehaviour
 
             Currentlevel = PlayerPrefs.GetInt("Level");
             PlayerPrefs.SetInt("Level", Currentlevel);
-            PlayerPrefs.SetInt("Level", 1);
             Currentlevel = PlayerPrefs.GetInt("Level");
         }
         // GetInt returns 0 when the key is missing, so texture needs at least one entry. Any
@@ -332,6 +330,7 @@ public class gameplay : MonoBehaviour
                 Enemy[32].SetActive(true);
                 Enemy[33].SetActive(true);
                 Enemy[34].SetActive(true);
+                i = 1;
             }
             cave.SetActive(true);
             Images[0].SetActive(true);
@@ -819,8 +818,7 @@ public class gameplay : MonoBehaviour
                 targettext[15].text = boar.ToString();
             }
 
-            // This goal needs three boar.
-            if (bison >= 1 && zebra >= 2 && boar >= 3)
+            if (bison >= 1 && zebra >= 2 && boar >= 2)
             {
                 if (j == 0)
                 {
@@ -1608,8 +1606,8 @@ public class gameplay : MonoBehaviour
         // The reloaded scene's Update reads this flag, places the tiger at tigerPos instead of the
         // saved position, then clears the flag.
         PlayerPrefs.SetInt("Restart", 1);
-        // Reloading the current scene runs Start again, which resets the counters and stores Level
-        // as 1.
+        // Reloading the current scene runs Start again, which resets the counters and keeps the
+        // stored Level.
         Application.LoadLevel(Application.loadedLevel);
     }
 

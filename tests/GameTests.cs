@@ -51,4 +51,34 @@ public class GameTests
         Assert.Equal("600", gameplay.ins.totalScoreScene.text);
     }
 
+    [Fact]
+    public void Level10IsWonWithTwoBoar()
+    {
+        gameplay g = Level(10);
+        gameplay.bison = 1;
+        gameplay.zebra = 2;
+        gameplay.boar = 2;
+        Scenes.Play(0.1f);
+        Assert.Equal("2", g.targettext[15].text);
+        Scenes.Play(4.1f);
+        Assert.Equal(11, PlayerPrefs.GetInt("Level"));
+    }
+
+    [Fact]
+    public void DeathRestartsTheLevelAtTigerPos()
+    {
+        gameplay old = Level(3);
+        old.Tiger[0].position = new Vector3(30, 0, 0);
+        gameplay.playerdead = true;
+        Scenes.Play(2.1f);
+        Assert.False(gameplay.playerdead);
+        Assert.True(old == null);
+        Assert.Equal(1, PlayerPrefs.GetInt("Restart"));
+        Scenes.Play(1.1f);
+        gameplay g = gameplay.ins;
+        Assert.Equal(3, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Restart"));
+        Assert.Equal(g.tigerPos.position, g.Tiger[0].position);
+        Assert.True(g.Images[2].activeSelf);
+    }
 }
