@@ -279,10 +279,11 @@ public class gameplay : MonoBehaviour
             restart = PlayerPrefs.GetInt("Restart");
             m = 1;
         }
-        // m makes the saved position apply once per level. CompleteMission clears it again.
+        // m makes the saved position apply once per level, except on levels 4 and 9.
+        // CompleteMission clears it again.
         if (m == 0)
         {
-            if (restart == 0 || Currentlevel != 4 || Currentlevel != 9)
+            if (restart == 0 && Currentlevel != 4 && Currentlevel != 9)
             {
                 Tiger[0].transform.localPosition = new Vector3(x, y, z);
 
@@ -600,7 +601,6 @@ public class gameplay : MonoBehaviour
                 j = 1;
 
             }
-            cave.SetActive(true);
 
             for (int j = 0; j < Images.Length; j++)
             {

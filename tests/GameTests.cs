@@ -206,10 +206,11 @@ public class GameTests
     public void Level7ShowsPickedCarcassesUntilTheMate()
     {
         gameplay g = Level(7);
+        Assert.False(g.cave.activeSelf);
         eatgameplay.deadEnemy = true;
         gameplay.pickFox = true;
         Scenes.Play(0.1f);
-        Assert.True(g.deadAnimal[0].activeSelf);
+        Assert.True(g.deadAnimal[0].activeSelf && g.cave.activeSelf);
         Assert.False(g.deadAnimal[1].activeSelf || gameplay.pickFox);
         gameplay.pickGazelle = true;
         Scenes.Play(0.1f);
