@@ -185,20 +185,20 @@ public class gameplay : MonoBehaviour
     int m;
     int sky;
     int time;
-    bool skybox = true;
+    bool canChangeSky = true;
     // Update is called once per frame
     void Update()
     {
         sec = sec + Time.deltaTime;
-        int skyblast = Mathf.FloorToInt(sec);
-        // Worked example: at sec = 80.4, skyblast is 80 and 80 % 80 is 0, so this branch runs on
+        int wholeSeconds = Mathf.FloorToInt(sec);
+        // At sec = 80.4, wholeSeconds is 80 and 80 % 80 is 0, so this branch runs on
         // every frame until sec reaches 81. The same test also matches during the first second
         // after the scene loads, which is how sky first becomes 1.
-        if ((skyblast % 80) == 0)
+        if ((wholeSeconds % 80) == 0)
         {
-            // skybox limits the step to one increment per matching second. The else branch sets it
-            // back to true on the first frame outside that second.
-            if (skybox)
+            // canChangeSky limits the step to one increment per matching second. The else branch
+            // sets it back to true on the first frame outside that second.
+            if (canChangeSky)
             {
                 sky = sky + 1;
 
@@ -210,7 +210,7 @@ public class gameplay : MonoBehaviour
                     sky = 1;
                 }
 
-                skybox = false;
+                canChangeSky = false;
 
             }
             // Returning here skips all level, score and death handling below for roughly one full
@@ -232,7 +232,7 @@ public class gameplay : MonoBehaviour
                 // only the intensity and keeps the last ambient mode and color.
                 ColorUtility.TryParseHtmlString("#7D8EB2FF", out col);
                 RenderSettings.ambientSkyColor = col;
-                skybox = true;
+                canChangeSky = true;
             }
 
             if (sky == 2)
@@ -240,7 +240,7 @@ public class gameplay : MonoBehaviour
                 
                 RenderSettings.skybox = (Material)Resources.Load("skybox/night");
                 RenderSettings.ambientIntensity = 1.2f;
-                skybox = true;
+                canChangeSky = true;
             }
 
         }
